@@ -24,6 +24,7 @@ namespace Quanlytaisan.Tests
             Assert.Equal("", XLBoPhan.ThemBP(new DTBoPhan { MaBP = "B2", TenBP = "B" }));
             Assert.Equal("Khoa phòng đã tồn tại.", XLBoPhan.ThemBP(new DTBoPhan { MaBP = "B3", TenBP = "B" }));
             Assert.Equal("", XLBoPhan.UpdateBP(new DTBoPhan { MaBP = "B1", TenBP = "C" }));
+            Assert.Equal("Không sửa được bộ phận.", XLBoPhan.UpdateBP(new DTBoPhan { MaBP = "B1" }));
             Assert.Equal("", XLBoPhan.XoaBP(new DTBoPhan { MaBP = "B2" }));
             Assert.Equal("Chọn bộ phận phòng cần xóa.", XLBoPhan.XoaBP(new DTBoPhan { MaBP = "B2" }));
             Assert.Equal("C", Assert.Single(XLBoPhan.LayDSBP()).TenBP);
@@ -39,6 +40,7 @@ namespace Quanlytaisan.Tests
             Assert.Equal("", XLKho.ThemKho(new DTKho { TenKho = "B" }));
             Assert.Equal("Kho đã tồn tại.", XLKho.ThemKho(new DTKho { TenKho = "B" }));
             Assert.Equal("", XLKho.UpdateKho(new DTKho { Makho = 1, TenKho = "C" }));
+            Assert.Equal("Không sửa được kho.", XLKho.UpdateKho(new DTKho { Makho = 1 }));
             Assert.Equal("", XLKho.XoaKho(new DTKho { Makho = 2 }));
             Assert.Equal("Chọn kho cần xóa.", XLKho.XoaKho(new DTKho { Makho = 2 }));
             Assert.Equal("C", Assert.Single(XLKho.LayDSKhho()).TenKho);
@@ -54,6 +56,7 @@ namespace Quanlytaisan.Tests
             Assert.Equal("", XLLoaiTB.ThemLoaiTS(new DTLoaiTB { MaLoaiTS = "L2", TenLoaiTaiSan = "B" }));
             Assert.Equal("Loại thiết bị đã tồn tại.", XLLoaiTB.ThemLoaiTS(new DTLoaiTB { MaLoaiTS = "L3", TenLoaiTaiSan = "B" }));
             Assert.Equal("", XLLoaiTB.UpdateLoaiTS(new DTLoaiTB { MaLoaiTS = "L1", TenLoaiTaiSan = "C" }));
+            Assert.Equal("Không sửa được loại tài sản.", XLLoaiTB.UpdateLoaiTS(new DTLoaiTB { MaLoaiTS = "L1" }));
             Assert.Equal("", XLLoaiTB.XoaLoaiTS(new DTLoaiTB { MaLoaiTS = "L2" }));
             Assert.Equal("Chọn loại tài sản cần xóa.", XLLoaiTB.XoaLoaiTS(new DTLoaiTB { MaLoaiTS = "L2" }));
             Assert.Equal("C", Assert.Single(XLLoaiTB.LayDSLoaiTS()).TenLoaiTaiSan);
@@ -69,6 +72,7 @@ namespace Quanlytaisan.Tests
             Assert.Equal("", XLNhaCungCap.ThemNCC(new DTNhaCungCap { Ten_NCC = "B" }));
             Assert.Equal("Nhà cung cấp đã tồn tại.", XLNhaCungCap.ThemNCC(new DTNhaCungCap { Ten_NCC = "B" }));
             Assert.Equal("", XLNhaCungCap.UpdateNCC(new DTNhaCungCap { Ma_NCC = 1, Ten_NCC = "C" }));
+            Assert.Equal("Không sửa được nhà cung cấp.", XLNhaCungCap.UpdateNCC(new DTNhaCungCap { Ma_NCC = 1 }));
             Assert.Equal("", XLNhaCungCap.XoaNCC(new DTNhaCungCap { Ma_NCC = 2 }));
             Assert.Equal("Chọn nhà cung cấp cần xóa.", XLNhaCungCap.XoaNCC(new DTNhaCungCap { Ma_NCC = 2 }));
             Assert.Equal("C", Assert.Single(XLNhaCungCap.LayDSNCC()).Ten_NCC);
@@ -84,6 +88,7 @@ namespace Quanlytaisan.Tests
             Assert.Equal("", XLNhanVien.ThemNV(new DTNhanVien { MaNV = "N2", TenNhanVien = "B" }));
             Assert.Equal("Nhân viên đã tồn tại.", XLNhanVien.ThemNV(new DTNhanVien { MaNV = "N3", TenNhanVien = "B" }));
             Assert.Equal("", XLNhanVien.UpdateNV(new DTNhanVien { MaNV = "N1", TenNhanVien = "C" }));
+            Assert.Equal("Không sửa được nhân viên.", XLNhanVien.UpdateNV(new DTNhanVien { MaNV = "N1" }));
             Assert.Equal("", XLNhanVien.XoaNV(new DTNhanVien { MaNV = "N2" }));
             Assert.Equal("Chọn nhân viên cần xóa.", XLNhanVien.XoaNV(new DTNhanVien { MaNV = "N2" }));
             Assert.Equal("C", Assert.Single(XLNhanVien.LayDSNV()).TenNhanVien);
@@ -99,6 +104,7 @@ namespace Quanlytaisan.Tests
             Assert.Equal("", XLTaiSan.ThemTS(new DTTaiSan { MaTS = "T2", TenTaiSan = "B" }));
             Assert.Equal("Tên tài sản đã tồn tại.", XLTaiSan.ThemTS(new DTTaiSan { MaTS = "T3", TenTaiSan = "B" }));
             Assert.Equal("", XLTaiSan.UpdateTS(new DTTaiSan { MaTS = "T1", TenTaiSan = "C" }));
+            Assert.Equal("Không sửa được tài sản.", XLTaiSan.UpdateTS(new DTTaiSan { MaTS = "T1" }));
             Assert.Equal("", XLTaiSan.XoaTS(new DTTaiSan { MaTS = "T2" }));
             Assert.Equal("Chọn tài sản cần xóa.", XLTaiSan.XoaTS(new DTTaiSan { MaTS = "T2" }));
             Assert.Equal("C", Assert.Single(XLTaiSan.LayDSTS()).TenTaiSan);

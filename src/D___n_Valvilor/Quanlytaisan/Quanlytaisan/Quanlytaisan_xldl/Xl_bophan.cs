@@ -44,7 +44,8 @@ namespace Xuly_dulieu
             }
             if (KNBoPhan.LayBP(kp.MaBP) != null)
             {
-                KNBoPhan.XoaBP(kp.MaBP);
+                if (!KNBoPhan.XoaBP(kp.MaBP))
+                    loi += "Không xóa được bộ phận.";
 
             }
             return loi;
@@ -60,7 +61,7 @@ namespace Xuly_dulieu
             }
             if (!KNBoPhan.CapNhatBP(kp))
             {
-                loi += loi ?? "";
+                loi += "Không sửa được bộ phận.";
             }
             return loi;
         }

@@ -44,7 +44,8 @@ namespace Quanlytaisan.Xuly_dulieu
             }
             if (KNKho.LayKho(kho.Makho)!=null)
             {
-                KNKho.XoaKho(kho.Makho);
+                if (!KNKho.XoaKho(kho.Makho))
+                    loi += "Không xóa được kho.";
 
             }
             return loi;
@@ -60,7 +61,7 @@ namespace Quanlytaisan.Xuly_dulieu
             }
             if(!KNKho.CapNhatKho(kho))
             {
-                loi += loi??"";
+                loi += "Không sửa được kho.";
             }
             return loi;
         }

@@ -44,7 +44,7 @@ namespace Xuly_dulieu
             }
             if (!KNLoaiTB.XoaLoaiTS(lts.MaLoaiTS))
             {
-                loi += loi ?? "";
+                loi += "Không xóa được loại tài sản.";
             }
             return loi;
         }
@@ -59,7 +59,7 @@ namespace Xuly_dulieu
             }
             if (!KNLoaiTB.CapNhatLoaiTS(lts))
             {
-                loi += loi ?? "";
+                loi += "Không sửa được loại tài sản.";
             }
             return loi;
         }

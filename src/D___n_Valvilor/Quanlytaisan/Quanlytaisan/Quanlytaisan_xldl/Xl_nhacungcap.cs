@@ -45,7 +45,7 @@ namespace Xuly_dulieu
             }
             if (!KNNhaCungCap.XoaNCC(ncc.Ma_NCC))
             {
-                loi += loi ?? "";
+                loi += "Không xóa được nhà cung cấp.";
             }
             return loi;
         }
@@ -60,7 +60,7 @@ namespace Xuly_dulieu
             }
             if (!KNNhaCungCap.CapNhatNCC(ncc))
             {
-                loi += loi ?? "";
+                loi += "Không sửa được nhà cung cấp.";
             }
             return loi;
         }

@@ -44,7 +44,7 @@ namespace Xuly_dulieu
             }
             if (!KNNhanVien.XoaNV(nv.MaNV))
             {
-                loi += loi ?? "";
+                loi += "Không xóa được nhân viên.";
             }
             return loi;
         }
@@ -59,7 +59,7 @@ namespace Xuly_dulieu
             }
             if (!KNNhanVien.CapNhatNV(nv))
             {
-                loi += loi ?? "";
+                loi += "Không sửa được nhân viên.";
             }
             return loi;
         }

@@ -44,7 +44,7 @@ namespace Xuly_dulieu
             }
             if (!KNTaiSan.XoaTS(ts.MaTS))
             {
-                loi += loi ?? "";
+                loi += "Không xóa được tài sản.";
             }
             return loi;
         }
@@ -59,7 +59,7 @@ namespace Xuly_dulieu
             }
             if (!KNTaiSan.CapNhatTS(ts))
             {
-                loi += loi ?? "";
+                loi += "Không sửa được tài sản.";
             }
             return loi;
         }
