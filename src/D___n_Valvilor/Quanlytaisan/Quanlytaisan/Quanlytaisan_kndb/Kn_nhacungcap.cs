@@ -16,7 +16,7 @@ namespace Ketnoi_database
             return ds_ma;
         }
         //one record by code or by name, null when none
-        public static DTNhaCungCap LayLoaiNCC(int ma)
+        public static DTNhaCungCap LayNCC(int ma)
         {
             return Doc(KetNoi.LayBang("select * from nhacungcap where ma_ncc = $1", ma));
         }

@@ -14,7 +14,7 @@ namespace Xuly_dulieu
             List<int> ds_ma_ncc = KNNhaCungCap.LayDSNCC();
             foreach (int kh in ds_ma_ncc)
             {
-                DTNhaCungCap ncc = KNNhaCungCap.LayLoaiNCC(kh);
+                DTNhaCungCap ncc = KNNhaCungCap.LayNCC(kh);
                 ds_ncc.Add(ncc);
             }
             return ds_ncc;
@@ -38,7 +38,7 @@ namespace Xuly_dulieu
         public static string XoaNCC(DTNhaCungCap ncc)
         {
             string loi = "";
-            if (KNNhaCungCap.LayLoaiNCC(ncc.Ma_NCC) == null)
+            if (KNNhaCungCap.LayNCC(ncc.Ma_NCC) == null)
             {
                 loi += "Chọn nhà cung cấp cần xóa.";
                 return loi;
@@ -53,7 +53,7 @@ namespace Xuly_dulieu
         public static string UpdateNCC(DTNhaCungCap ncc)
         {
             string loi = "";
-            if (KNNhaCungCap.LayLoaiNCC(ncc.Ma_NCC) == null)
+            if (KNNhaCungCap.LayNCC(ncc.Ma_NCC) == null)
             {
                 loi += "Chọn nhà cung cấp cần sửa.";
                 return loi;
