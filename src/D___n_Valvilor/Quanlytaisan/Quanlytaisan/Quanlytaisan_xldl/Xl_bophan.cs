@@ -10,10 +10,10 @@ namespace Xuly_dulieu
         public static List<DTBoPhan> LayDSBP()
         {
             List<DTBoPhan> ds_bp = new List<DTBoPhan>();
-            List<string> ds_makh = KNBoPhan.LayDSBP();
-            foreach (string kh in ds_makh)
+            List<string> ds_mabp = KNBoPhan.LayDSBP();
+            foreach (string mabp in ds_mabp)
             {
-                DTBoPhan bp = KNBoPhan.LayBP(kh);
+                DTBoPhan bp = KNBoPhan.LayBP(mabp);
                 ds_bp.Add(bp);
             }
             return ds_bp;

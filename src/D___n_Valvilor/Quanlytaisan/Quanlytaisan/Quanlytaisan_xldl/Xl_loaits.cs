@@ -10,8 +10,8 @@ namespace Xuly_dulieu
         public static List<DTLoaiTB> LayDSLoaiTS()
         {
             List<DTLoaiTB> ds_lts = new List<DTLoaiTB>();
-            List<string> ds_tenlts = KNLoaiTB.LayDSLoaiTS();
-            foreach (string lts in ds_tenlts)
+            List<string> ds_malts = KNLoaiTB.LayDSLoaiTS();
+            foreach (string lts in ds_malts)
             {
                 DTLoaiTB lt = KNLoaiTB.LayLoaiTS(lts);
                 ds_lts.Add(lt);

@@ -12,9 +12,9 @@ namespace Xuly_dulieu
         {
             List<DTNhaCungCap> ds_ncc = new List<DTNhaCungCap>();
             List<int> ds_ma_ncc = KNNhaCungCap.LayDSNCC();
-            foreach (int kh in ds_ma_ncc)
+            foreach (int ma_ncc in ds_ma_ncc)
             {
-                DTNhaCungCap ncc = KNNhaCungCap.LayNCC(kh);
+                DTNhaCungCap ncc = KNNhaCungCap.LayNCC(ma_ncc);
                 ds_ncc.Add(ncc);
             }
             return ds_ncc;

@@ -11,9 +11,9 @@ namespace Xuly_dulieu
         {
             List<DTNhanVien> ds_nv = new List<DTNhanVien>();
             List<string> ds_manv = KNNhanVien.LayDSNV();
-            foreach (string kh in ds_manv)
+            foreach (string manv in ds_manv)
             {
-                DTNhanVien nv = KNNhanVien.LayNV(kh);
+                DTNhanVien nv = KNNhanVien.LayNV(manv);
                 ds_nv.Add(nv);
             }
             return ds_nv;
